@@ -178,5 +178,40 @@ namespace GALROZA
 			Finalize();
 			GC.SuppressFinalize(this);
 		}
+
+		public void Finalize()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				// Without a connection point no handler was ever added, so nothing is advised.
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IAxPdf2ImageEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
+		event IAxPdf2ImageEvents_OnClickEventHandler IAxPdf2ImageEvents_Event.OnClick
+		{
+			add { add_OnClick(value); }
+			remove { remove_OnClick(value); }
+		}
+
+		event IAxPdf2ImageEvents_OnDblClickEventHandler IAxPdf2ImageEvents_Event.OnDblClick
+		{
+			add { add_OnDblClick(value); }
+			remove { remove_OnDblClick(value); }
+		}
 	}
 }

@@ -66,12 +66,30 @@ namespace GALROZA {
   /// exist only for .NET subscribers.
   /// </summary>
   [ComVisible(false)]
-[TypeLibType(TypeLibTypeFlags.FHidden)]
 public delegate void IAxPdf2ImageEvents_OnClickEventHandler();
 
   [ComVisible(false)]
-[TypeLibType(TypeLibTypeFlags.FHidden)]
 public delegate void IAxPdf2ImageEvents_OnDblClickEventHandler();
+}
+
+namespace GALROZA {
+
+  using System.Runtime.InteropServices;
+  using System;
+
+  /// <summary>
+  /// The .NET side of the IAxPdf2ImageEvents source interface: subscribing on the COM object makes
+  /// the runtime create the event provider named here, with the object as its container.
+  /// </summary>
+  [ComEventInterface(typeof(IAxPdf2ImageEvents), typeof(IAxPdf2ImageEvents_EventProvider))]
+[ComVisible(false)]
+[TypeLibType(TypeLibTypeFlags.FHidden)]
+public interface IAxPdf2ImageEvents_Event
+  {
+  event IAxPdf2ImageEvents_OnClickEventHandler OnClick;
+  
+  event IAxPdf2ImageEvents_OnDblClickEventHandler OnDblClick;
+  }
 }
 
 namespace GALROZA {
@@ -212,6 +230,16 @@ namespace GALROZA {
   using System.Runtime.InteropServices;
   using System;
 
+  /// <summary>
+  /// The coclass interface: `new AxPdf2Image()` creates an AxPdf2ImageClass.
+  /// </summary>
+  [ComImport]
+[Guid("C3E234BE-DD38-4ACF-8A3C-9CE14241ACF6")]
+[CoClass(typeof(AxPdf2ImageClass))]
+public interface AxPdf2Image : IAxPdf2Image, IAxPdf2ImageEvents_Event
+  {
+  }
+
   [ComImport]
 [Guid("9C236E47-AFAC-4FCD-82F5-980F2771BA0B")]
 [ClassInterface(ClassInterfaceType.None)]
@@ -280,6 +308,10 @@ public class AxPdf2ImageClass :
   
   [MethodImpl( MethodImplOptions.InternalCall)] [DispId(31)]
   public virtual extern int apGetPageWidth([In] int nHandle);
+  
+  public virtual extern event IAxPdf2ImageEvents_OnClickEventHandler OnClick;
+  
+  public virtual extern event IAxPdf2ImageEvents_OnDblClickEventHandler OnDblClick;
   }
 }
 
