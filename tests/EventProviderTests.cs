@@ -9,20 +9,20 @@ public class EventProviderTests
 	[Fact]
 	public void ClickAndDoubleClickRunOnlyTheirOwnHandlers()
 	{
-		AxPdf2ImageStandIn control = new AxPdf2ImageStandIn();
-		IAxPdf2ImageEvents_Event events = control;
+		AxPdf2ImageStandIn standIn = new AxPdf2ImageStandIn();
+		AxPdf2Image control = standIn;
 		int clicks = 0, doubleClicks = 0;
-		events.OnClick += () => clicks++;
+		control.OnClick += () => clicks++;
 
-		control.DblClick();
+		standIn.DblClick();
 		Assert.Equal(0, clicks);
 
-		events.OnDblClick += () => doubleClicks++;
-		control.Click();
+		control.OnDblClick += () => doubleClicks++;
+		standIn.Click();
 		Assert.Equal(1, clicks);
 		Assert.Equal(0, doubleClicks);
 
-		control.DblClick();
+		standIn.DblClick();
 		Assert.Equal(1, clicks);
 		Assert.Equal(1, doubleClicks);
 	}
@@ -30,27 +30,27 @@ public class EventProviderTests
 	[Fact]
 	public void RemovingAHandlerStopsOnlyThatSubscription()
 	{
-		AxPdf2ImageStandIn control = new AxPdf2ImageStandIn();
-		IAxPdf2ImageEvents_Event events = control;
+		AxPdf2ImageStandIn standIn = new AxPdf2ImageStandIn();
+		AxPdf2Image control = standIn;
 		int first = 0, second = 0, never = 0;
 		IAxPdf2ImageEvents_OnClickEventHandler firstHandler = () => first++;
 		IAxPdf2ImageEvents_OnClickEventHandler secondHandler = () => second++;
-		events.OnClick += firstHandler;
-		events.OnClick += secondHandler;
-		events.OnClick += firstHandler;
+		control.OnClick += firstHandler;
+		control.OnClick += secondHandler;
+		control.OnClick += firstHandler;
 
-		events.OnClick -= () => never++;
-		control.Click();
+		control.OnClick -= () => never++;
+		standIn.Click();
 		Assert.Equal(2, first);
 		Assert.Equal(1, second);
 
-		events.OnClick -= firstHandler;
-		control.Click();
+		control.OnClick -= firstHandler;
+		standIn.Click();
 		Assert.Equal(3, first);
 		Assert.Equal(2, second);
 
-		events.OnClick -= secondHandler;
-		control.Click();
+		control.OnClick -= secondHandler;
+		standIn.Click();
 		Assert.Equal(4, first);
 		Assert.Equal(2, second);
 	}
