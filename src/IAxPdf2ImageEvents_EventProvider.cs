@@ -40,7 +40,7 @@ namespace GALROZA
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers?.Count ?? 0;
 				int index = 0;
 				if (0 < count)
 				{
@@ -104,7 +104,7 @@ namespace GALROZA
 			Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers?.Count ?? 0;
 				int index = 0;
 				if (0 < count)
 				{
@@ -173,8 +173,8 @@ namespace GALROZA
 
 		public void Dispose()
 		{
-			// Finalize runs here directly, so the finalizer is suppressed afterwards to keep it
-			// from running again.
+			// Finalize is a plain method here, not the finalizer, which C# lets no code call; it
+			// unadvises every sink and releases the connection point.
 			Finalize();
 			GC.SuppressFinalize(this);
 		}

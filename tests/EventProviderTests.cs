@@ -35,6 +35,8 @@ public class EventProviderTests
 		int first = 0, second = 0, never = 0;
 		IAxPdf2ImageEvents_OnClickEventHandler firstHandler = () => first++;
 		IAxPdf2ImageEvents_OnClickEventHandler secondHandler = () => second++;
+		control.OnClick -= firstHandler;
+		control.OnDblClick -= () => never++;
 		control.OnClick += firstHandler;
 		control.OnClick += secondHandler;
 		control.OnClick += firstHandler;
