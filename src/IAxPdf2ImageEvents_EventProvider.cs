@@ -139,29 +139,9 @@ namespace GALROZA
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.UCOMIConnectionPoint connectionPoint = null;
 			// Interface ID of the event interface whose connection point is requested.
-			Guid riid = new Guid(new byte[16]
-			{
-				219,
-				17,
-				71,
-				53,
-				58,
-				0,
-				168,
-				67,
-				167,
-				148,
-				42,
-				227,
-				220,
-				240,
-				176,
-				24
-			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			Guid riid = typeof(IAxPdf2ImageEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
